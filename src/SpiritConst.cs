@@ -100,6 +100,7 @@ public class Zip
         try
         {
             FastZip fz = new FastZip();
+            fz.Password = password;
             fz.ExtractZip(zipfilename, UnZipDir, "");
             return true;
         }
