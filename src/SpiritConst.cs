@@ -48,6 +48,7 @@ public class SpiritConst
                 mac = Guid.NewGuid().ToString().Substring(0, 16);
                 try
                 {
+                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                     File.WriteAllText(filePath, mac);
                 }
                 catch
